@@ -380,4 +380,31 @@ namespace Common
         }
     }
 
+    /// <summary>
+    /// One repair-work line: the work item and its labour hours and labour fee.
+    /// </summary>
+    public class RenwuxiulineirongInformation
+    {
+        private string _workItemName;
+        public string WorkItemName
+        {
+            get { return _workItemName; }
+            set { _workItemName = value; }
+        }
+
+        private string _laborHours;
+        public string LaborHours
+        {
+            get { return _laborHours; }
+            set { _laborHours = value; }
+        }
+
+        private string _laborFee;
+        public string LaborFee
+        {
+            get { return _laborFee; }
+            set { _laborFee = value; }
+        }
+    }
+
 }

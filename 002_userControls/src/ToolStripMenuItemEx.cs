@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using IrisSkin2;
-using CSkin;
 using Newtonsoft.Json;
 using DBase;
 

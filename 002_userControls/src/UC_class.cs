@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DBase;
 using Newtonsoft.Json;
-using CSkin;
 
 namespace userControls
 {

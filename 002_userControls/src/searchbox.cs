@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using CSkin;
 using Newtonsoft.Json;
 
 namespace userControls
@@ -19,6 +18,7 @@ namespace userControls
         private ComboBox comBox_number;
         private ComboBox comBox_time;
         private ComboBox comBox_Keyword;
+        private ComboBox comBox_theme;
         private Label label3;
         private Label label1;
         public Button button_OK;
@@ -54,6 +54,7 @@ namespace userControls
             this.textBox_timeEnd = new System.Windows.Forms.TextBox();
             this.button_OK = new System.Windows.Forms.Button();
             this.button_ALL = new System.Windows.Forms.Button();
+            this.comBox_theme = new System.Windows.Forms.ComboBox();
             this.SuspendLayout();
             // 
             // checkBox1
@@ -185,10 +186,20 @@ namespace userControls
             this.button_ALL.Text = "全部";
             this.button_ALL.UseVisualStyleBackColor = true;
             // 
+            // comBox_theme
+            // 
+            this.comBox_theme.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comBox_theme.FormattingEnabled = true;
+            this.comBox_theme.Location = new System.Drawing.Point(27, 129);
+            this.comBox_theme.Name = "comBox_theme";
+            this.comBox_theme.Size = new System.Drawing.Size(144, 23);
+            this.comBox_theme.TabIndex = 15;
+            // 
             // searchbox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.comBox_theme);
             this.Controls.Add(this.button_ALL);
             this.Controls.Add(this.button_OK);
             this.Controls.Add(this.textBox_timeEnd);
@@ -291,6 +302,16 @@ namespace userControls
             comBox_theme.ValueMember = "ID";
             comBox_theme.DisplayMember = "Name";
             comBox_theme.DropDownWidth = Common.combBoxLength(dt, comBox_theme.Font, "Name",  comBox_theme.Width);
+        }
+
+        /// <summary>
+        /// Month "1" gives the year's first day and any other month its last day, so (y, "1") and
+        /// (y, "12") bound the whole year.
+        /// </summary>
+        private DateTime setDateTime(int year, string month)
+        {
+            DateTime first = new DateTime(year, int.Parse(month), 1);
+            return month == "1" ? first : first.AddMonths(1).AddDays(-1);
         }
 
         private void button_OK_Click(object sender, EventArgs e)
