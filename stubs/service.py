@@ -1,10 +1,16 @@
 #!/usr/bin/env python3
-"""Stand-in for the application's web service, which is another program and not on these machines.
+"""Stand-in for the application's web service and for the reporting service, which are other
+programs and not on these machines.
 
 Serves, on 127.0.0.1 at the port given as its one argument, the pages that the libraries call, from
 data.json beside this file: dataRead (the table named by table=), getCategorySetShow and
 searchDatetimePicker (the rows named by a=). Rows are kept when every non-empty query value whose
 name is one of their columns equals that column; the answer is a JSON array of rows.
+
+As the reporting service it takes, at /report, a POSTed repair record {"Head": ..., "Body": ...}. It
+refuses, in JSON, a Head whose requestUser and requestPassword are not the account in data.json;
+otherwise it answers in JSON with the record's Id and PlateNumber and the counts of its part lines
+(beijian) and work lines (renwuxiulineirong).
 """
 import json
 import os
@@ -29,8 +35,21 @@ class Handler(BaseHTTPRequestHandler):
         table = DATA.get(query.get(PAGES[page]) if PAGES[page] else page)
         if table is None:
             return self.send_error(404, "no table")
-        rows = [r for r in table if all(r[k] == v for k, v in query.items() if k in r)]
-        body = json.dumps(rows, ensure_ascii=False).encode("utf-8")
+        self.answer([r for r in table if all(r[k] == v for k, v in query.items() if k in r)])
+
+    def do_POST(self):
+        if self.path.strip("/") != "report":
+            return self.send_error(404, "no page " + self.path)
+        record = json.loads(self.rfile.read(int(self.headers["Content-Length"])))
+        head, body = record.get("Head") or {}, record.get("Body") or {}
+        account = DATA["reportAccount"]
+        if (head.get("requestUser"), head.get("requestPassword")) != (account["requestUser"], account["requestPassword"]):
+            return self.answer({"error": "wrong requestUser or requestPassword"})
+        self.answer({"Id": body.get("Id"), "PlateNumber": body.get("PlateNumber"),
+                     "beijian": len(body.get("beijian") or []), "renwuxiulineirong": len(body.get("renwuxiulineirong") or [])})
+
+    def answer(self, value):
+        body = json.dumps(value, ensure_ascii=False).encode("utf-8")
         self.send_response(200)
         self.send_header("Content-Type", "application/json; charset=utf-8")
         self.send_header("Content-Length", str(len(body)))

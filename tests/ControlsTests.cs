@@ -75,6 +75,44 @@ namespace Tests
         }
 
         [Fact]
+        public void UC_class_lists_the_categories_of_the_picked_main_class()
+        {
+            UC_class uc = new UC_class();
+            Assert.Equal(new[] { "轿车", "货车" }, new[] { uc.comboBox1.GetItemText(uc.comboBox1.Items[0]), uc.comboBox1.GetItemText(uc.comboBox1.Items[1]) });
+            Part<ComboBox>(uc, "comboBox0").SelectedIndex = 1;
+            Assert.Equal("单位客户", uc.comboBox1.GetItemText(Assert.Single(uc.comboBox1.Items)));
+        }
+
+        [Fact]
+        public void UC_setCategory_mirrors_its_text_lays_out_its_parts_and_hands_on_link_data()
+        {
+            UC_setCategory category = new UC_setCategory();
+            category.label = new TextBox { Location = new Point(0, 1), Width = 60 };
+            category.linkLabel1 = new LinkLabel { Text = "类别", Width = 40 };
+            category.linkLabel2 = new LinkLabel { Text = "设置", Width = 30 };
+            category.Text = "轿车";
+            Assert.Equal("轿车", category.linkLabel1.Text);
+
+            category.Width = 300;
+            Assert.Equal(300 / 2 - 40 - 5, category.label.Width);
+            Assert.Equal(new Point(category.label.Width + 2, 1), category.linkLabel1.Location);
+            Assert.Equal(new Point(300 - 30 - 5, 1), category.linkLabel2.Location);
+
+            category.LoadLinks("vehicle");
+            Assert.Equal("vehicle", category.linkLabel1.Links[0].LinkData);
+            Assert.Equal("vehicle", category.linkLabel2.Links[0].LinkData);
+        }
+
+        [Fact]
+        public void ToolStripMenuItemEx_keeps_its_link_two_pixels_from_the_right_edge()
+        {
+            ToolStripMenuItemEx item = new ToolStripMenuItemEx();
+            item.linkLabel1 = new LinkLabel { Width = 40 };
+            item.Width = 200;
+            Assert.Equal(new Point(200 - 40 - 2, 1), item.linkLabel1.Location);
+        }
+
+        [Fact]
         public void searchbox_fills_its_lists_and_OK_computes_the_text_and_hides_it()
         {
             searchbox box = new searchbox();

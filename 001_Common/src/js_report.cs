@@ -1,16 +1,25 @@
 using System.Collections.Generic;
+using System.Configuration;
+using System.Net;
+using System.Text;
+using Newtonsoft.Json;
 
 namespace Common
 {
     public class js_report
     {
         /// <summary>
-        /// Returns an empty string for every input and never reads Head or Body, so callers get no
-        /// service response and no indication that nothing was sent.
+        /// Sends Head and Body, part and work lines included, as one JSON object in one POST to the
+        /// reporting service that appSettings reportURL names, and returns the service's answer text.
         /// </summary>
         public string report(Common.HeadInfo Head, Common.BodyInfo Body)
         {
-            return "";
+            using (WebClient client = new WebClient())
+            {
+                client.Encoding = Encoding.UTF8;
+                client.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
+                return client.UploadString(ConfigurationManager.AppSettings["reportURL"], JsonConvert.SerializeObject(new { Head, Body }));
+            }
         }
     }
 

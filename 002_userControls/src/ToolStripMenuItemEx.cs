@@ -8,11 +8,11 @@ namespace userControls
 {
     /// <summary>
     /// Keeps the link label pinned two pixels from the right edge whenever the label is resized;
-    /// linkLabel1 must be set before then.
+    /// the caller must set linkLabel1 before then.
     /// </summary>
     public class ToolStripMenuItemEx : Label
     {
-        private LinkLabel linkLabel1;
+        public LinkLabel linkLabel1;
         public ToolStripMenuItemEx()
         {
             this.SizeChanged += new EventHandler(this_SizeChanged);

@@ -11,6 +11,7 @@ namespace userControls
     public class UC_class : UserControl
     {
         private string mainClassTable = "";
+        private DataTable mainClass;
         private System.ComponentModel.IContainer components = null;
         private ComboBox comboBox0;
         public ComboBox comboBox1;
@@ -21,15 +22,12 @@ namespace userControls
         }
         public void class_Load()
         {
-            DataTable mainClass = tools.dataRead("mainClass");
+            mainClass = tools.dataRead("mainClass");
             comboBox0.ValueMember = "tableName";//可以把所有的显示值与此列绑定
             int rowCount = mainClass.Rows.Count;
             for (int i = 0; i < rowCount; i++)
             {
                 comboBox0.Items.Add(mainClass.Rows[i]["className"]);//先保存中文
-                // Each pass overwrites ValueMember, so after the loop it holds only the last row's
-                // tableName, and the selection handler reads this value whatever item is chosen.
-                comboBox0.ValueMember = mainClass.Rows[i]["tableName"].ToString();
             }
             comboBox0.DisplayMember = "className";
             // Setting the index raises the selection handler, which fills comboBox1; an empty
@@ -38,7 +36,7 @@ namespace userControls
         }
         private void comboBox0_SelectedIndexChanged(object sender, EventArgs e)
         {
-            mainClassTable = comboBox0.ValueMember;//tableName,取得mainClass英文名
+            mainClassTable = mainClass.Rows[comboBox0.SelectedIndex]["tableName"].ToString();//tableName,取得mainClass英文名
 
             // The selected main class table name is sent as parentid, so the second box lists that
             // class's categories.

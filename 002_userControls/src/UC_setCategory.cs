@@ -21,6 +21,7 @@ namespace userControls
         public UC_setCategory()
         {
             this.TextChanged += new EventHandler(UC_setCategory_TextChanged);
+            this.SizeChanged += new EventHandler(UC_miniFSet_SizeChanged);
         }
 
 
