@@ -135,7 +135,9 @@ namespace Tests
             box.button_OK.PerformClick();
             Assert.False(box.Visible);
             Assert.StartsWith("True,进厂日期,,", box.Text);
-            Assert.EndsWith(",lessThan,京A,包含", box.Text);
+            Assert.EndsWith(",lessThan,京A,blur", box.Text);
+            Part<ComboBox>(box, "comBox_number").SelectedIndex = 3;
+            Assert.EndsWith(",blur,京A,blur", box.GetText());
         }
 
         [Fact]

@@ -337,6 +337,8 @@ namespace userControls
                 case "小于": strRes = "lessThan"; break;
                 case "等于": strRes = "equal"; break;
                 case "重复": strRes = "equal"; break;
+                case "包含": strRes = "blur"; break;
+                case "相关": strRes = "blur"; break;
             }
             return strRes;
         }
