@@ -15,7 +15,6 @@ namespace userControls
         private RadioButton radioB_or;
         public CheckBox checkBox;
         private ComboBox comboBox;
-        private int checkBoxint;
         private string _text;
         protected override void Dispose(bool disposing)
         {
@@ -86,7 +85,7 @@ namespace userControls
             this.radioB_or.UseVisualStyleBackColor = false;
 
             // 
-            // SearchBoxDatetimePicker
+            // ComboBoxSearchBox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -95,7 +94,7 @@ namespace userControls
             this.Controls.Add(this.radioB_and);
             this.Controls.Add(this.comboBox);
             this.Controls.Add(this.checkBox);
-            this.Name = "SearchBoxComboBoxSearch";
+            this.Name = "ComboBoxSearchBox";
             this.Size = new System.Drawing.Size(203, 124);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -119,7 +118,6 @@ namespace userControls
                 // L cell; each code pairs with the item column of the same index, such as column 6
                 // with item6.
                 int n = 6;
-                string label = dr["DecodeStyle"].ToString();
                 while (dr[n].ToString() != null && dr[n].ToString() != "" && dr[n].ToString() != "H" && dr[n].ToString() != "L")
                 {
                     // The key joins the code and module field with a semicolon, for example

@@ -48,7 +48,7 @@ namespace userControls
             // 
             this.uC_DeptSet1.Dock = System.Windows.Forms.DockStyle.Left;
             this.uC_DeptSet1.Location = new System.Drawing.Point(100, 0);
-            this.uC_DeptSet1.Name = "uC_setCategory1";
+            this.uC_DeptSet1.Name = "uC_DeptSet1";
             this.uC_DeptSet1.Size = new System.Drawing.Size(117, 166);
             this.uC_DeptSet1.TabIndex = 6;
             // 

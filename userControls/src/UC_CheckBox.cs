@@ -36,12 +36,12 @@ namespace userControls
             this.flowLayoutPanel1.Size = new System.Drawing.Size(307, 94);
             this.flowLayoutPanel1.TabIndex = 0;
             // 
-            // UC_CheckBoxso
+            // UC_CheckBox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.flowLayoutPanel1);
-            this.Name = "UC_CheckBoxso";
+            this.Name = "UC_CheckBox";
             this.Size = new System.Drawing.Size(307, 94);
             this.ResumeLayout(false);
 
@@ -73,7 +73,7 @@ namespace userControls
                     {
                         if (c is CheckBox && (c as CheckBox).Checked) getText += "," + (c as CheckBox).Text;
                     }
-                    catch (Exception ex) { }
+                    catch { }
                 }
                 if (getText.Length > 0)
                 {

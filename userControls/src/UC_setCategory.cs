@@ -21,7 +21,7 @@ namespace userControls
         public UC_setCategory()
         {
             this.TextChanged += new EventHandler(UC_setCategory_TextChanged);
-            this.SizeChanged += new EventHandler(UC_miniFSet_SizeChanged);
+            this.SizeChanged += new EventHandler(UC_setCategory_SizeChanged);
         }
 
 
@@ -40,7 +40,7 @@ namespace userControls
             linkLabel1.Links[0].LinkData = _linkData; linkLabel2.Links[0].LinkData = _linkData;
         }
 
-        private void UC_miniFSet_SizeChanged(object sender, EventArgs e)
+        private void UC_setCategory_SizeChanged(object sender, EventArgs e)
         {
             // The label fills half the box less the first link's width, and the first link sits
             // just right of it.

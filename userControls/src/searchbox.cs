@@ -12,7 +12,7 @@ namespace userControls
     {
         private System.ComponentModel.IContainer components = null;
         private TextBox textBox_numEnd;
-        private TextBox textBox_numStrat;
+        private TextBox textBox_numStart;
         private DateTimePicker TimePicker_timeEnd;
         private DateTimePicker TimePicker_timeStart;
         private ComboBox comBox_number;
@@ -43,7 +43,7 @@ namespace userControls
             this.comBox_Keyword = new System.Windows.Forms.ComboBox();
             this.textBox_Keyword = new System.Windows.Forms.TextBox();
             this.comBox_number = new System.Windows.Forms.ComboBox();
-            this.textBox_numStrat = new System.Windows.Forms.TextBox();
+            this.textBox_numStart = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.textBox_numEnd = new System.Windows.Forms.TextBox();
             this.comBox_time = new System.Windows.Forms.ComboBox();
@@ -94,12 +94,12 @@ namespace userControls
             this.comBox_number.Size = new System.Drawing.Size(70, 23);
             this.comBox_number.TabIndex = 3;
             // 
-            // textBox_numStrat
+            // textBox_numStart
             // 
-            this.textBox_numStrat.Location = new System.Drawing.Point(103, 34);
-            this.textBox_numStrat.Name = "textBox_numStrat";
-            this.textBox_numStrat.Size = new System.Drawing.Size(100, 25);
-            this.textBox_numStrat.TabIndex = 4;
+            this.textBox_numStart.Location = new System.Drawing.Point(103, 34);
+            this.textBox_numStart.Name = "textBox_numStart";
+            this.textBox_numStart.Size = new System.Drawing.Size(100, 25);
+            this.textBox_numStart.TabIndex = 4;
             // 
             // label1
             // 
@@ -210,7 +210,7 @@ namespace userControls
             this.Controls.Add(this.comBox_time);
             this.Controls.Add(this.textBox_numEnd);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.textBox_numStrat);
+            this.Controls.Add(this.textBox_numStart);
             this.Controls.Add(this.comBox_number);
             this.Controls.Add(this.textBox_Keyword);
             this.Controls.Add(this.comBox_Keyword);
@@ -333,8 +333,8 @@ namespace userControls
             string strRes = str;
             switch (str) {
                 case "大于": strRes = "greaterThan"; break;
-                // Both the duplicate and the equal option map to equal.
                 case "小于": strRes = "lessThan"; break;
+                // Both the duplicate and the equal option map to equal.
                 case "等于": strRes = "equal"; break;
                 case "重复": strRes = "equal"; break;
                 case "包含": strRes = "blur"; break;
